@@ -46,18 +46,18 @@ public class Player
 				else
 					Swipe(button.Rect.center, button.Rect.center, true);
 				break;
-			case "swipe" when words.Length == 5:
+			case "swipe" when words.Length == 5 && Numbers(words):
 				Swipe(new Vector2(Number(words[1]), Number(words[2])), new Vector2(Number(words[3]), Number(words[4])), false);
 				break;
 			case "escape":
 				Engine.Key = KeyCode.Escape;
 				Engine.Frame();
 				break;
-			case "scroll" when words.Length == 2:
+			case "scroll" when words.Length == 2 && Numbers(words):
 				Engine.Scroll = Number(words[1]);
 				Engine.Frame();
 				break;
-			case "wait" when words.Length == 2:
+			case "wait" when words.Length == 2 && Numbers(words):
 				for (var n = (int)Math.Round(Number(words[1]) * FramesPerSecond); n > 0 && !Engine.Quit; n--)
 					Engine.Frame();
 				break;
@@ -104,6 +104,8 @@ public class Player
 		Engine.Click = click ? end : (Vector2?)null;
 		Engine.Frame();
 	}
+
+	static bool Numbers(string[] words) => words.Skip(1).All(w => float.TryParse(w, NumberStyles.Float, CultureInfo.InvariantCulture, out _));
 
 	static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);
 

@@ -457,8 +457,8 @@ public class Controller_Bed_Room : MonoBehaviour {
 			
 			
 			GUI.DrawTexture(new Rect(native_width / 2 - wind_bg.width / 2, 280, wind_bg.width, wind_bg.height), wind_bg);
-			// Shows the wind magnitude with two decimals built by hand; 3.47 prints as "3.47".
-			GUI.Label(new Rect(native_width / 2 - 40, 272, 200, 100), Mathf.FloorToInt(Mathf.Abs(swingFactor)).ToString() + "." + Mathf.FloorToInt(Mathf.Abs(swingFactor) % 1 * 100).ToString(), labelStyle);
+			// Shows the wind magnitude with two decimals built by hand, the fraction padded to two digits.
+			GUI.Label(new Rect(native_width / 2 - 40, 272, 200, 100), Mathf.FloorToInt(Mathf.Abs(swingFactor)).ToString() + "." + Mathf.FloorToInt(Mathf.Abs(swingFactor) % 1 * 100).ToString("00"), labelStyle);
 			if (swingFactor < 0) GUI.DrawTexture(new Rect(native_width / 2 - left_bg.width / 2, native_height / 2 - left_bg.height /2, left_bg.width, left_bg.height), left_bg);
 			else GUI.DrawTexture(new Rect(native_width / 2 - rite_bg.width / 2, native_height / 2 - rite_bg.height /2, rite_bg.width, rite_bg.height), rite_bg);
 			

@@ -496,9 +496,9 @@ public class Controller_Lounge : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(native_width / 2 - wind_bg.width / 2, 280, wind_bg.width, wind_bg.height), wind_bg);
 			// Wind shown as its absolute value with two truncated decimals; a fraction below .10
-			// shows one digit, for example 3.05 shows as "3.5".
+			// keeps its leading zero.
 			GUI.Label(new Rect(native_width / 2 - 40, 272, 200, 100), Mathf.FloorToInt(Mathf.Abs(swingFactor)).ToString() +
-			"." + Mathf.FloorToInt((Mathf.Abs(swingFactor) % 1) * 100).ToString(), labelStyle);
+			"." + Mathf.FloorToInt((Mathf.Abs(swingFactor) % 1) * 100).ToString("00"), labelStyle);
 			if (swingFactor < 0)
 				GUI.DrawTexture(new Rect(native_width / 2 - left_bg.width / 2, native_height / 2 - left_bg.height / 2, left_bg.width, 
 				left_bg.height), left_bg);

@@ -522,9 +522,8 @@ public class Controller_Office : MonoBehaviour {
             }
 
             GUI.DrawTexture(new Rect(native_width / 2 - wind_bg.width / 2, 280f, wind_bg.width, wind_bg.height), wind_bg);
-            // The wind is shown with two truncated decimals. A value of 3.07 shows as "3.7"
-            // because the fraction has no zero padding.
-            GUI.Label(new Rect((native_width / 2) - 40, 272, 200, 100), Mathf.FloorToInt(Mathf.Abs(swingFactor)).ToString() + "." + Mathf.FloorToInt((Mathf.Abs(swingFactor) % 1) * 100).ToString(), labelStyle);
+            // The wind is shown with two truncated decimals, the fraction padded to two digits.
+            GUI.Label(new Rect((native_width / 2) - 40, 272, 200, 100), Mathf.FloorToInt(Mathf.Abs(swingFactor)).ToString() + "." + Mathf.FloorToInt((Mathf.Abs(swingFactor) % 1) * 100).ToString("00"), labelStyle);
 
             if (swingFactor < 0)
                 GUI.DrawTexture(new Rect(native_width / 2 - left_bg.width / 2, native_height / 2 - left_bg.height / 2, left_bg.width, left_bg.height), left_bg);

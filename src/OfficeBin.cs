@@ -36,6 +36,7 @@ public class OfficeBin : MonoBehaviour {
 
 			// Set whether or not sound is on; what the game does with the flag happens elsewhere.
 			Global.isout = true;//if the ball is touch out boundary then set it true
+			temp_popup = (GameObject)Instantiate(popup);//show the popup notification
 			
 			
 			// Destroyed after the flag is set, so one collision signals once per object.

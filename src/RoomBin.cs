@@ -35,6 +35,7 @@ public class RoomBin : MonoBehaviour {
 			
 			// Set even with sound off; only the clip playback depends on the pref.
 			Global.isout = true;//if the ball is touch out boundary then set it true
+			temp_popup = (GameObject)Instantiate(popup);//show the popup notification
 			
 			
 			// Removing the object stops further collisions from repeating the hit.

@@ -34,6 +34,7 @@ public class Success : MonoBehaviour {
 			}
 			// Set regardless of the sound pref, before the object is destroyed.
 			Global.isout = true;//if the ball is touch out boundary then set it true
+			temp_popup = (GameObject)Instantiate(popup);//show the popup notification
 
 			Destroy(collision.gameObject);//destroy th ball
 		}

@@ -32,6 +32,14 @@ sealed class Session
 		return output.ToString().Substring(from);
 	}
 
+	/// <summary>A prefs file holding these lines, such as "sound=1".</summary>
+	public static string PrefsWith(params string[] lines)
+	{
+		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+		File.WriteAllLines(path, lines);
+		return path;
+	}
+
 	/// <summary>The last screen in what was printed.</summary>
 	public static string Screen(string printed) => printed.Substring(printed.LastIndexOf("\n-- ", StringComparison.Ordinal) + 1);
 
