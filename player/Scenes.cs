@@ -62,12 +62,14 @@ public static class Scenes
 			else if (f.FieldType == typeof(GUIStyle))
 				f.SetValue(behaviour, new GUIStyle { name = f.Name });
 			else if (f.FieldType == typeof(AudioClip))
+			{
 				f.SetValue(behaviour, new AudioClip { name = f.Name });
+				if (go.GetComponent<AudioSource>() == null)
+					go.AddComponent<AudioSource>();
+			}
 			else if (f.FieldType == typeof(GameObject))
 				f.SetValue(behaviour, prefabs(f.Name));
 		}
-		if (script.GetFields().Any(f => f.FieldType == typeof(AudioClip)))
-			go.AddComponent<AudioSource>();
 		return go;
 	}
 }

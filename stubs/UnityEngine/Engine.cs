@@ -50,7 +50,6 @@ namespace UnityEngine
 
 		public static void Reset()
 		{
-			Kill(Scene);
 			Scene.Clear();
 			doomed.Clear();
 			Screen.Clear();
@@ -72,7 +71,6 @@ namespace UnityEngine
 				Print("[error] Level '" + name + "' couldn't be loaded");
 				return;
 			}
-			Kill(Scene);
 			Scene.Clear();
 			Scene.AddRange(objects);
 			SceneName = name;
@@ -109,7 +107,9 @@ namespace UnityEngine
 				}
 			}
 			ClearInput();
-			Kill(doomed);
+			// Out of the scene, its scripts get no more messages and its coroutines no more steps.
+			foreach (var g in doomed)
+				g.transform.parent = null;
 			Scene.RemoveAll(doomed.Contains);
 			doomed.Clear();
 			if (pendingLevel != null)
@@ -136,16 +136,6 @@ namespace UnityEngine
 			Scroll = 0;
 		}
 
-		static void Kill(IEnumerable<GameObject> objects)
-		{
-			foreach (var g in objects.SelectMany(Tree))
-			{
-				g.destroyed = true;
-				foreach (var b in g.Components.OfType<MonoBehaviour>())
-					b.StopCoroutines();
-			}
-		}
-
 		static IEnumerable<GameObject> Tree(GameObject g) =>
 			new[] { g }.Concat(g.transform.children.SelectMany(c => Tree(c.gameObject)));
 
@@ -156,7 +146,7 @@ namespace UnityEngine
 		static object Send(MonoBehaviour b, string message, params object[] args)
 		{
 			var method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null || b.gameObject.destroyed)
+			if (method == null)
 				return null;
 			try
 			{

@@ -30,7 +30,6 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		readonly List<Component> components = new List<Component>();
-		internal bool destroyed;
 
 		public GameObject(string name)
 		{
@@ -119,11 +118,9 @@ namespace UnityEngine
 		internal void StepCoroutines()
 		{
 			foreach (var c in coroutines.ToList())
-				if (coroutines.Contains(c) && c.Ready && !c.Step())
+				if (c.Ready && !c.Step())
 					coroutines.Remove(c);
 		}
-
-		internal void StopCoroutines() => coroutines.Clear();
 	}
 
 	public sealed class Coroutine
