@@ -64,7 +64,7 @@ namespace UnityEngine
 			copy.transform.position = transform.position;
 			foreach (var c in components.Where(c => !(c is Transform)))
 			{
-				var made = copy.Attach((Component)Activator.CreateInstance(c.GetType()));
+				var made = copy.AddComponent(c.GetType());
 				foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => !f.IsDefined(typeof(NonSerializedAttribute), false)))
 					f.SetValue(made, f.GetValue(c));
 			}
