@@ -104,7 +104,7 @@ public class MenuTests
 		var printed = new StringWriter();
 		try
 		{
-			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.GetTempFileName());
+			Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Session.PrefsWith());
 			Console.SetIn(new StringReader("escape\npress yes\npress play\n"));
 			Console.SetOut(printed);
 			Player.Main();

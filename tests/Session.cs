@@ -14,7 +14,7 @@ sealed class Session
 
 	public Session(string prefs = null)
 	{
-		Prefs = prefs ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+		Prefs = prefs ?? PrefsWith();
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Prefs);
 		player = new Player(output);
 		Started = output.ToString();
@@ -32,7 +32,7 @@ sealed class Session
 		return output.ToString().Substring(from);
 	}
 
-	/// <summary>A prefs file holding these lines, such as "sound=1".</summary>
+	/// <summary>A new prefs file holding these lines, such as "sound=1", or empty.</summary>
 	public static string PrefsWith(params string[] lines)
 	{
 		var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
