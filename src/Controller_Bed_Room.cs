@@ -159,13 +159,12 @@ public class Controller_Bed_Room : MonoBehaviour {
 	public void Update () {
 		
 		// doAction sets isrec when a throw starts. This handler consumes it once: it schedules the
-		// thrown copy for removal and a new copy in one second. The paper plane copy is not passed
-		// to destroy.
+		// thrown copy for removal and a new copy in one second.
 		if (Global.isrec == true) {
 			Global.isrec = false;
 			
 			if(Global.game_obj == "Paper_Ball") StartCoroutine(destroy(temp_Paper_Ball));
-			else if (Global.game_obj == "Paper_Plane") {}
+			else if (Global.game_obj == "Paper_Plane") StartCoroutine(destroy(temp_Paper_Plane));
 			else if (Global.game_obj == "Can") StartCoroutine(destroy(temp_Can));
 			else if (Global.game_obj == "Tennis_Ball") StartCoroutine(destroy(temp_Tennis_Ball));
 			else if (Global.game_obj == "Magic_Ball") StartCoroutine(destroy(temp_Magic_Ball));
@@ -432,11 +431,11 @@ public class Controller_Bed_Room : MonoBehaviour {
 				Time.timeScale = 0;
 			}
 			
-			// The timer lives in OnGUI, which can run more than once per frame, so each call takes
-			// half of deltaTime. While paused, timeScale is 0, deltaTime is 0 and the clock stops.
+			// The timer lives in OnGUI, which runs more than once per frame, so only the repaint call
+			// takes off deltaTime. While paused, timeScale is 0, deltaTime is 0 and the clock stops.
 			// It ends at 1 rather than 0, so the display never reads "00 : 00".
 			if(rem_time > 1) {
-				rem_time = rem_time - Time.deltaTime/2;
+				if (Event.current.type == EventType.Repaint) rem_time = rem_time - Time.deltaTime;
 				GUI.DrawTexture(new Rect(native_width - time_bg.width - 85, 20, time_bg.width + 85, time_bg.height), time_bg);
 				if(Mathf.FloorToInt(rem_time % 60) < 10) GUI.Label(new Rect(native_width - 280, 10, 100, 100), "Time: " + "0"+(Mathf.FloorToInt(rem_time / 60)).ToString() + " : 0"+Mathf.FloorToInt(rem_time % 60).ToString(), labelStyle);
 				else GUI.Label(new Rect(native_width - 280, 10, 100, 100), "Time: " + "0"+(Mathf.FloorToInt(rem_time / 60)).ToString() + " : "+Mathf.FloorToInt(rem_time % 60).ToString(), labelStyle);
@@ -444,9 +443,8 @@ public class Controller_Bed_Room : MonoBehaviour {
 			else {
 				
 				Time.timeScale = 0;
-				// The best score is saved only when beaten. The "Best" label keeps the old value
-				// until the level reloads.
-				if (score > high) PlayerPrefs.SetInt("room_high", score);
+				// The best score is saved only when beaten.
+				if (score > high) PlayerPrefs.SetInt("room_high", high = score);
 				isGameOver = true;
 				Debug.Log("GAME OVER");
 				

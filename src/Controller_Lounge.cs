@@ -120,8 +120,7 @@ public class Controller_Lounge : MonoBehaviour {
 			if (Global.game_obj == "Paper_Ball")
 				StartCoroutine(destroy(temp_Paper_Ball));
 			else if (Global.game_obj == "Paper_Plane")
-			{
-			}
+				StartCoroutine(destroy(temp_Paper_Plane));
 			else if (Global.game_obj == "Can")
 				StartCoroutine(destroy(temp_Can));
 			else if (Global.game_obj == "Tennis_Ball")
@@ -462,11 +461,10 @@ public class Controller_Lounge : MonoBehaviour {
 			
 			
 			
-			// Time goes down at half speed, so the starting 120 counts as 240 seconds of play.
-			// Because the count is in OnGUI, which can run more than once per frame, the real rate
-			// can differ.
+			// The count is in OnGUI, which runs more than once per frame, so only the repaint call
+			// takes off the frame's time.
 			if (rem_time > 1) {
-				rem_time -= Time.deltaTime / 2;
+				if (Event.current.type == EventType.Repaint) rem_time -= Time.deltaTime;
 				GUI.DrawTexture(new Rect(native_width - time_bg.width - 85, 20, time_bg.width + 85, time_bg.height), time_bg);
 				// Seconds below 10 get a leading zero; the minutes always get a literal leading 0,
 				// so a value of 10 or more shows three digits.
@@ -481,7 +479,7 @@ public class Controller_Lounge : MonoBehaviour {
 				// it is beaten, and the ad calls come just before the game-over screen draws.
 				Time.timeScale=0;
 				if(score>high)
-				PlayerPrefs.SetInt("lounge_high",score);
+				PlayerPrefs.SetInt("lounge_high",high=score);
 
 				isGameOver=true;
 				

@@ -150,11 +150,10 @@ public class Controller_Office : MonoBehaviour {
             Global.isrec = false;
             
 
-            // The paper plane gets no destroy call, so every thrown plane stays in the scene.
             if(Global.game_obj == "Paper_Ball")
                 StartCoroutine(destroy(temp_Paper_Ball));
             else if(Global.game_obj == "Paper_Plane")
-            { }
+                StartCoroutine(destroy(temp_Paper_Plane));
             else if(Global.game_obj == "Can")
                 StartCoroutine(destroy(temp_Can));
             else if(Global.game_obj == "Tennis_Ball")
@@ -495,9 +494,10 @@ public class Controller_Office : MonoBehaviour {
             // score only if it was beaten.
             if (rem_time > 1)
             {
-                // The clock runs at half real time, so the starting 90 lasts 180 real seconds. A
-                // power throw's +20 adds 40 real seconds.
-                rem_time = rem_time - (Time.deltaTime / 2);
+                // OnGUI runs more than once per frame, so only the repaint call takes off the
+                // frame's time.
+                if (Event.current.type == EventType.Repaint)
+                    rem_time = rem_time - Time.deltaTime;
                 GUI.DrawTexture(new Rect(native_width - time_bg.width - 85, 20f, time_bg.width + 85, time_bg.height), time_bg);
                 // Seconds under ten get a leading zero. Minutes always get a "0" prefix, so this
                 // assumes under ten minutes.
@@ -511,7 +511,7 @@ public class Controller_Office : MonoBehaviour {
                 Time.timeScale = 0;
 
                 if (score > high)
-                    PlayerPrefs.SetInt("office_high", score);
+                    PlayerPrefs.SetInt("office_high", high = score);
 
                 isGameOver = true;
                 Debug.Log("GAME OVER");

@@ -26,6 +26,7 @@ public class PopupBounce : MonoBehaviour {
 		         mango = 0;
 		         variable = 0;
 		         count = 1;
+		         return;
 		     }
 		     // mango is the Lerp parameter; it is reset to 0 at the turn so the way down starts
 		     // from t = 0.

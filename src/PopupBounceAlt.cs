@@ -26,6 +26,7 @@ public class PopupBounceAlt : MonoBehaviour {
 		         mango = 0;
 		         variable = 0;
 		         count = 1;
+		         return;
 		     }
 		     mango+=Time.deltaTime * 1;
 		     variable = Mathf.Lerp(-14.5f ,-6 ,mango);

@@ -128,11 +128,13 @@ public class RoomTests
 		var r = Find(scene);
 		var s = new Session();
 		s.Enter(r.Button);
+		// Each swipe's mouse events add OnGUI calls; the clock still counts in real time.
+		Assert.Equal(r.Clock - 5, Clock(Session.Screen(s.Do(Enumerable.Repeat("swipe 960 500 960 510", 100).ToArray()))));
 		s.Do(Up, "collide " + r.Bin);
 		var over = s.Do("wait " + r.Clock);
 		Assert.Contains("[log] GAME OVER", over);
 		Assert.Contains("[ad] Chartboost showInterstitial default", over);
-		foreach (var shown in new[] { "texture dark ", "texture gameover ", "\"Your Score is 10\"", "\"Best Score is 0\"", "button mainmenu ", "button restart " })
+		foreach (var shown in new[] { "texture dark ", "texture gameover ", "\"Your Score is 10\"", "\"Best Score is 10\"", "button mainmenu ", "button restart " })
 			Assert.Contains(shown, Session.Screen(over));
 		Assert.Contains(r.Best + "=10", File.ReadAllText(s.Prefs));
 		Assert.Equal(Session.Screen(over), Session.Screen(s.Do("wait 5")));

@@ -79,7 +79,7 @@ namespace UnityEngine
 			Print("[scene] " + name + " loaded");
 		}
 
-		/// <summary>One frame: physics (the player's collisions), Start, Update, coroutines, OnGUI twice, then removals and a pending load.</summary>
+		/// <summary>One frame: physics (the player's collisions), Start, Update, coroutines, OnGUI once per input event and for layout and repaint, then removals and a pending load.</summary>
 		public static void Frame(Action physics = null)
 		{
 			Time.deltaTime = FrameSeconds * Time.timeScale;
@@ -96,13 +96,21 @@ namespace UnityEngine
 				Send(b, "Update");
 			foreach (var b in Behaviours())
 				b.StepCoroutines();
-			foreach (var repaint in new[] { false, true })
+			var passes = new List<EventType>();
+			if (MouseDown)
+				passes.Add(EventType.MouseDown);
+			if (MouseUp)
+				passes.Add(EventType.MouseUp);
+			if (Key != KeyCode.None)
+				passes.Add(EventType.KeyDown);
+			passes.AddRange(new[] { EventType.Layout, EventType.Repaint });
+			foreach (var pass in passes)
 			{
-				if (repaint)
+				if (pass == EventType.Repaint)
 					Screen.Clear();
 				foreach (var b in Behaviours())
 				{
-					GUI.Begin(repaint);
+					GUI.Begin(pass);
 					Send(b, "OnGUI");
 				}
 			}

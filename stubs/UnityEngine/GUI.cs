@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine, not Unity's code: the immediate-mode GUI. OnGUI runs twice a
-// frame: an event pass, in which a pending click makes the button under it return true, and a
-// repaint pass, whose drawing is kept for the player to print.
+// Stand-in for the Unity engine, not Unity's code: the immediate-mode GUI. OnGUI runs once for
+// each input event of the frame, then for layout and for repaint: in the first pass a pending click
+// makes the button under it return true; the repaint pass's drawing is kept for the player to print.
 using System;
 using System.Collections.Generic;
 
@@ -9,6 +9,15 @@ namespace UnityEngine
 	public class GUIStyle
 	{
 		public string name { get; set; } = "";
+	}
+
+	public enum EventType { MouseDown, MouseUp, KeyDown, Layout, Repaint }
+
+	/// <summary>The event that the running OnGUI pass handles.</summary>
+	public class Event
+	{
+		public static Event current { get; } = new Event();
+		public EventType type { get; internal set; }
 	}
 
 	public static class GUI
@@ -20,9 +29,10 @@ namespace UnityEngine
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 
 		// Before each script's OnGUI, as Unity resets the GUI state.
-		internal static void Begin(bool repaintPass)
+		internal static void Begin(EventType type)
 		{
-			repaint = repaintPass;
+			Event.current.type = type;
+			repaint = type == EventType.Repaint;
 			matrix = Matrix4x4.identity;
 			offset = Vector2.zero;
 			offsets.Clear();
