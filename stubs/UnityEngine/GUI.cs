@@ -22,7 +22,7 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		static bool repaint;
+		static bool repaint => Event.current.type == EventType.Repaint;
 		static Vector2 offset;
 		static readonly Stack<Vector2> offsets = new Stack<Vector2>();
 
@@ -32,7 +32,6 @@ namespace UnityEngine
 		internal static void Begin(EventType type)
 		{
 			Event.current.type = type;
-			repaint = type == EventType.Repaint;
 			matrix = Matrix4x4.identity;
 			offset = Vector2.zero;
 			offsets.Clear();
