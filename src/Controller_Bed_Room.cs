@@ -488,7 +488,7 @@ public class Controller_Bed_Room : MonoBehaviour {
 					mango = 0;
 					variable = 0;
 				}
-				mango += Time.deltaTime / 2;
+				if (Event.current.type == EventType.Repaint) mango += Time.deltaTime / 2;
 				variable = Mathf.Lerp(440 - 10, 350, mango);
 				GUI.Label(new Rect(native_width / 2 - 100, variable, 200, 200), "10 X " + xfactor.ToString(), factor);	
 			}
@@ -496,7 +496,7 @@ public class Controller_Bed_Room : MonoBehaviour {
 			if (ps_ach) {
 				// The "twenty" banner crosses from the right edge to fully off the left in five
 				// seconds and stays off-screen afterwards, until an ordinary hit resets umango.
-				umango += Time.deltaTime / 5;
+				if (Event.current.type == EventType.Repaint) umango += Time.deltaTime / 5;
 				uvariable = Mathf.Lerp(native_width, -twenty.width, umango);
 				GUI.DrawTexture(new Rect(uvariable, native_height / 2 - twenty.height / 2, twenty.width, twenty.height), twenty);
 			}

@@ -544,7 +544,7 @@ public class Controller_Lounge : MonoBehaviour {
 				variable=0;
 				}
 			
-				mango += Time.deltaTime /2;
+				if (Event.current.type == EventType.Repaint) mango += Time.deltaTime /2;
 				variable = Mathf.Lerp(400,350, mango);
 				
 				GUI.Label(new Rect(native_width / 2 - 100, variable, 200, 200), "10 X "+xfactor, factor);
@@ -554,7 +554,7 @@ public class Controller_Lounge : MonoBehaviour {
 			{
 			// The bonus texture slides from the right edge to beyond the left in about 5 seconds;
 			// umango is reset only on a non-power hit.
-			umango += Time.deltaTime /5;
+			if (Event.current.type == EventType.Repaint) umango += Time.deltaTime /5;
 				uvariable = Mathf.Lerp(native_width,(-twenty.width), umango);
 
 				GUI.DrawTexture(new Rect(uvariable,native_height/2-twenty.height/2, twenty.width, twenty.height), twenty);		

@@ -561,7 +561,8 @@ public class Controller_Office : MonoBehaviour {
                     variable = 0.0f;
                 }
 
-                mango += Time.deltaTime / 2;
+                if (Event.current.type == EventType.Repaint)
+                    mango += Time.deltaTime / 2;
                 variable = Mathf.Lerp(430, 350, mango);
                 GUI.Label(new Rect(native_width / 2 - 100, variable, 200, 200), "10 X " + xfactor.ToString(), factor);
 
@@ -572,7 +573,8 @@ public class Controller_Office : MonoBehaviour {
             {
                 // The power-throw banner slides from the right edge to off-screen left over five
                 // seconds. umango resets only on the next ordinary hit.
-                umango += Time.deltaTime / 5;
+                if (Event.current.type == EventType.Repaint)
+                    umango += Time.deltaTime / 5;
                 uvariable = Mathf.Lerp(native_width, -twenty.width, umango);
                 GUI.DrawTexture(new Rect(uvariable, (native_height / 2) - twenty.height / 2, twenty.width, twenty.height), twenty);
             }

@@ -80,6 +80,7 @@ public class RoomTests
 		Assert.Contains("[sound] " + clip, first);
 		Assert.Contains(r.Popup + "(Clone) at", first);
 		Assert.DoesNotContain(" from 1 pushes", first);
+		Assert.Contains("\"10 X 1\"", Session.Screen(s.Do("wait 1.5")));
 		var third = Session.Screen(s.Do("wait 1", Up, "collide " + r.Bin, "wait 1", Up, "collide " + r.Bin));
 		Assert.Contains("\"Score: 60\"", third);
 		Assert.Contains("\"10 X 3\"", third);
